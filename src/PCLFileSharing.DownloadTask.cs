@@ -3,8 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Java.Lang;
 
 namespace Com.Ingenico.Pclservice
@@ -12,8 +10,90 @@ namespace Com.Ingenico.Pclservice
     public partial class PCLFileSharing
     {
         // Metadata.xml XPath class reference: path="/api/package[@name='com.ingenico.pclservice']/class[@name='PCLFileSharing.DownloadTask']"
+        [global::Android.Runtime.Register ("com/ingenico/pclservice/PCLFileSharing$DownloadTask", DoNotGenerateAcw=true)]
         public partial class DownloadTask : global::Android.OS.AsyncTask
         {
+            internal static global::System.IntPtr java_class_handle;
+            static global::System.IntPtr id_ctor_Lcom_ingenico_pclservice_PCLFileSharing_Ljava_lang_String_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnDownload_;
+            static global::System.Delegate cb_doInBackground_arrayLjava_lang_Object_;
+            static global::System.IntPtr id_doInBackground_arrayLjava_lang_Object_;
+            static global::System.Delegate cb_doInBackground_arrayLjava_lang_Void_;
+            static global::System.IntPtr id_doInBackground_arrayLjava_lang_Void_;
+            static global::System.Delegate cb_onPostExecute_Ljava_lang_Integer_;
+            static global::System.IntPtr id_onPostExecute_Ljava_lang_Integer_;
+
+            internal static global::System.IntPtr class_ref {
+                get {
+                    return global::Android.Runtime.JNIEnv.FindClass ("com/ingenico/pclservice/PCLFileSharing$DownloadTask", ref java_class_handle);
+                }
+            }
+
+            protected override global::System.IntPtr ThresholdClass {
+                get { return class_ref; }
+            }
+
+            protected override global::System.Type ThresholdType {
+                get { return typeof (global::Com.Ingenico.Pclservice.PCLFileSharing.DownloadTask); }
+            }
+
+            protected DownloadTask (global::System.IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+            /// <summary>
+            /// Binds the Java inner-class constructor: the enclosing PCLFileSharing instance, the
+            /// terminal file's path and the local folder it is copied to.
+            /// </summary>
+            [global::Android.Runtime.Register (".ctor", "(Lcom/ingenico/pclservice/PCLFileSharing;Ljava/lang/String;Ljava/lang/String;Lcom/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnDownload;)V", "")]
+            public unsafe DownloadTask (global::Com.Ingenico.Pclservice.PCLFileSharing __self, string p1, string p2, global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnDownload p3)
+                : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+            {
+                if (Handle != global::System.IntPtr.Zero)
+                    return;
+
+                global::System.IntPtr native_p1 = global::Android.Runtime.JNIEnv.NewString (p1);
+                global::System.IntPtr native_p2 = global::Android.Runtime.JNIEnv.NewString (p2);
+                try {
+                    global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [4];
+                    __args [0] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) __self);
+                    __args [1] = new global::Android.Runtime.JValue (native_p1);
+                    __args [2] = new global::Android.Runtime.JValue (native_p2);
+                    __args [3] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) p3);
+                    if (GetType () != typeof (global::Com.Ingenico.Pclservice.PCLFileSharing.DownloadTask)) {
+                        SetHandle (
+                                global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(L" + global::Android.Runtime.JNIEnv.GetJniName (GetType ().DeclaringType) + ";Ljava/lang/String;Ljava/lang/String;Lcom/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnDownload;)V", __args),
+                                global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+                        global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(L" + global::Android.Runtime.JNIEnv.GetJniName (GetType ().DeclaringType) + ";Ljava/lang/String;Ljava/lang/String;Lcom/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnDownload;)V", __args);
+                        return;
+                    }
+
+                    if (id_ctor_Lcom_ingenico_pclservice_PCLFileSharing_Ljava_lang_String_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnDownload_ == global::System.IntPtr.Zero)
+                        id_ctor_Lcom_ingenico_pclservice_PCLFileSharing_Ljava_lang_String_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnDownload_ = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/ingenico/pclservice/PCLFileSharing;Ljava/lang/String;Ljava/lang/String;Lcom/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnDownload;)V");
+                    SetHandle (
+                            global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_ingenico_pclservice_PCLFileSharing_Ljava_lang_String_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnDownload_, __args),
+                            global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+                    global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_ingenico_pclservice_PCLFileSharing_Ljava_lang_String_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnDownload_, __args);
+                } finally {
+                    global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
+                    global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p2);
+                }
+            }
+
+            static global::System.Delegate GetDoInBackground_arrayLjava_lang_Object_Handler ()
+            {
+                if (cb_doInBackground_arrayLjava_lang_Object_ == null)
+                    cb_doInBackground_arrayLjava_lang_Object_ = global::Android.Runtime.JNINativeWrapper.CreateDelegate ((global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::System.IntPtr>) n_DoInBackground_arrayLjava_lang_Object_);
+                return cb_doInBackground_arrayLjava_lang_Object_;
+            }
+
+            static global::System.IntPtr n_DoInBackground_arrayLjava_lang_Object_ (global::System.IntPtr jnienv, global::System.IntPtr native__this, global::System.IntPtr native_p0)
+            {
+                global::Com.Ingenico.Pclservice.PCLFileSharing.DownloadTask __this = global::Java.Lang.Object.GetObject<global::Com.Ingenico.Pclservice.PCLFileSharing.DownloadTask> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+                global::Java.Lang.Object[] p0 = (global::Java.Lang.Object[]) global::Android.Runtime.JNIEnv.GetArray (native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer, typeof (global::Java.Lang.Object));
+                global::System.IntPtr __ret = global::Android.Runtime.JNIEnv.ToLocalJniHandle (__this.DoInBackground (p0));
+                if (p0 != null)
+                    global::Android.Runtime.JNIEnv.CopyArray<global::Java.Lang.Object> (p0, native_p0);
+                return __ret;
+            }
+
             /// <summary>
             /// Registers this override under the Java name and signature so the runtime can route
             /// Java's doInBackground(Object[]) here, and resolve the native handler by the named

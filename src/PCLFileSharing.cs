@@ -5,6 +5,71 @@ namespace Com.Ingenico.Pclservice
 {
 	public partial class PCLFileSharing
 	{
+		internal static IntPtr java_class_handle;
+		static IntPtr id_ctor;
+		static Delegate cb_startAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_;
+		static IntPtr id_startAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_;
+		static Delegate cb_startAsLLTMode_Landroid_content_Context_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_;
+		static IntPtr id_startAsLLTMode_Landroid_content_Context_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_;
+		static Delegate cb_stop_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStop_;
+		static IntPtr id_stop_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStop_;
+		static Delegate cb_upload_Ljava_io_File_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnUpload_;
+		static IntPtr id_upload_Ljava_io_File_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnUpload_;
+		static Delegate cb_upload_Ljava_util_List_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnUploads_;
+		static IntPtr id_upload_Ljava_util_List_Ljava_lang_String_Lcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnUploads_;
+
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ingenico/pclservice/PCLFileSharing", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (PCLFileSharing); }
+		}
+
+		protected PCLFileSharing (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[Register (".ctor", "()V", "")]
+		public PCLFileSharing () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			if (GetType () != typeof (PCLFileSharing)) {
+				SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V", new JValue [0]), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, "()V", new JValue [0]);
+				return;
+			}
+
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor, new JValue [0]), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor, new JValue [0]);
+		}
+
+		static Delegate GetStartAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_Handler ()
+		{
+			if (cb_startAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_ == null)
+				cb_startAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_ = JNINativeWrapper.CreateDelegate (new Action<IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr> (n_StartAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_));
+			return cb_startAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_;
+		}
+
+		static void n_StartAndLaunchDoUpdate_Landroid_content_Context_Ljava_lang_String_ILcom_ingenico_pclservice_PCLFileSharing_PCLFileSharingOnStart_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, int p2, IntPtr native_p3)
+		{
+			PCLFileSharing __this = Java.Lang.Object.GetObject<PCLFileSharing> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			Android.Content.Context p0 = Java.Lang.Object.GetObject<Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
+			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
+			PCLFileSharing.IPCLFileSharingOnStart p3 = Java.Lang.Object.GetObject<PCLFileSharing.IPCLFileSharingOnStart> (native_p3, JniHandleOwnership.DoNotTransfer);
+			__this.StartAndLaunchDoUpdate (p0, p1, p2, p3);
+		}
+
 		/// <summary>
 		/// Binds the Java method startAndLaunchDoUpdate. The JNI signature must match the Java
 		/// method exactly, character for character. A mismatch only shows up at run time, as a

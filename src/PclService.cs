@@ -574,5 +574,17 @@ namespace Com.Ingenico.Pclservice
 			PclService __this = global::Java.Lang.Object.GetObject<PclService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.StopPCLFromJNI ();
 		}
+
+		[global::Android.Runtime.Register("StopPCLFromJNI", "()V", "GetStopPCLFromJNIHandler")]
+		public virtual unsafe void StopPCLFromJNI ()
+		{
+			if (id_StopPCLFromJNI == IntPtr.Zero)
+				id_StopPCLFromJNI = JNIEnv.GetMethodID (class_ref, "StopPCLFromJNI", "()V");
+			if (GetType () == ThresholdType) {
+				JNIEnv.CallVoidMethod (Handle, id_StopPCLFromJNI);
+				return;
+			}
+			JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "StopPCLFromJNI", "()V"));
+		}
 	}
 }
