@@ -1,0 +1,78 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Ingenico.Pclservice
+{
+	public partial class PCLFileSharing {
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='com.ingenico.pclservice']/interface[@name='PCLFileSharing.PCLFileSharingOnStop']"
+		[global::Android.Runtime.Register ("com/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnStop", DoNotGenerateAcw=true)]
+		internal class IPCLFileSharingOnStopInvoker : global::Java.Lang.Object, global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnStop {
+
+			static IntPtr java_class_ref = JNIEnv.FindClass ("com/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnStop");
+
+			IntPtr class_ref;
+			static Delegate cb_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_;
+			IntPtr id_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_;
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (IPCLFileSharingOnStopInvoker); }
+			}
+
+			public static global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnStop GetObject (IntPtr handle, JniHandleOwnership transfer)
+			{
+				return global::Java.Lang.Object.GetObject<global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnStop> (handle, transfer);
+			}
+
+			static IntPtr Validate (IntPtr handle)
+			{
+				if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+					throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+								JNIEnv.GetClassNameFromInstance (handle), "com.ingenico.pclservice.PCLFileSharing.PCLFileSharingOnStop"));
+				return handle;
+			}
+
+			protected override void Dispose (bool disposing)
+			{
+				if (this.class_ref != IntPtr.Zero)
+					JNIEnv.DeleteGlobalRef (this.class_ref);
+				this.class_ref = IntPtr.Zero;
+				base.Dispose (disposing);
+			}
+
+			public IPCLFileSharingOnStopInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+			{
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+				JNIEnv.DeleteLocalRef (local_ref);
+			}
+
+			static Delegate GetOnStop_Lcom_ingenico_pclservice_PCLFileSharingResult_Handler ()
+			{
+				if (cb_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_ == null)
+					cb_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnStop_Lcom_ingenico_pclservice_PCLFileSharingResult_);
+				return cb_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_;
+			}
+
+			static void n_OnStop_Lcom_ingenico_pclservice_PCLFileSharingResult_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+			{
+				global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnStop __this = global::Java.Lang.Object.GetObject<global::Com.Ingenico.Pclservice.PCLFileSharing.IPCLFileSharingOnStop> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Ingenico.Pclservice.PCLFileSharingResult p0 = global::Java.Lang.Object.GetObject<global::Com.Ingenico.Pclservice.PCLFileSharingResult> (native_p0, JniHandleOwnership.DoNotTransfer);
+				__this.OnStop (p0);
+			}
+
+			public unsafe void OnStop (global::Com.Ingenico.Pclservice.PCLFileSharingResult p0)
+			{
+				if (id_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_ == IntPtr.Zero)
+					id_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_ = JNIEnv.GetMethodID (class_ref, "onStop", "(Lcom/ingenico/pclservice/PCLFileSharingResult;)V");
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue ((IJavaObject) p0);
+				JNIEnv.CallVoidMethod (Handle, id_onStop_Lcom_ingenico_pclservice_PCLFileSharingResult_, __args);
+			}
+		}
+	}
+}
