@@ -108,7 +108,9 @@ namespace Java.Interop
 		/// <summary>A java.lang.reflect.Proxy implementing the named Java interfaces; its calls come to Dispatch.</summary>
 		internal static IntPtr NewProxy (string[] interfaces)
 		{
-			IntPtr classes = JNIEnv.NewArray (interfaces.Select (JNIEnv.FindClass).ToArray (), "java/lang/Class");
+			IntPtr[] kinds = interfaces.Select (JNIEnv.FindClass).ToArray ();
+			IntPtr classes = JNIEnv.NewArray (kinds, "java/lang/Class");
+			Array.ForEach (kinds, JNIEnv.DeleteGlobalRef);
 			try {
 				JValue arg = new JValue (classes);
 				IntPtr e = Env;
