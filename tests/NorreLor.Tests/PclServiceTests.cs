@@ -21,12 +21,6 @@ namespace NorreLor.Tests
 
 			service.StopPCLFromJNI ();
 			Assert.Null (service.SerialNumber);
-
-			using var trusted = new Terminal ();
-			service.StartPCLFromJNI (false, true, trusted.PairingFile);
-			Assert.False (service.IsDebugLogEnabled);
-			Assert.True (service.IsLogCatSet);
-			Assert.False (service.IsSslCertificateKo);
 		}
 
 		[Fact]

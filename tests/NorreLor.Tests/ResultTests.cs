@@ -16,7 +16,6 @@ namespace NorreLor.Tests
 
 			Assert.Same (PCLFileSharingResult.PCLFileSharingResultOk, PCLFileSharingResult.ValueOf ("PCLFileSharingResultOk"));
 			Assert.Equal (0, PCLFileSharingResult.PCLFileSharingResultOk.Value);
-			Assert.Equal (23, values.Length);
 			Assert.Equal (values.Length, values.Select (v => v.Value).Distinct ().Count ());
 			// Every constant, read through its own property, in the Java order.
 			Assert.Equal (values, new[] {
