@@ -98,8 +98,12 @@ namespace Java.Lang
 		{
 			if (Handle == IntPtr.Zero)
 				return;
-			lock (peers)
-				peers [identity].Remove (this);
+			lock (peers) {
+				List<Object> same = peers [identity];
+				same.Remove (this);
+				if (same.Count == 0)
+					peers.Remove (identity);
+			}
 			JNIEnv.DeleteGlobalRef (Handle);
 			Handle = IntPtr.Zero;
 		}
