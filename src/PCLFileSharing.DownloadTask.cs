@@ -53,10 +53,10 @@ namespace Com.Ingenico.Pclservice
                 global::System.IntPtr native_p2 = global::Android.Runtime.JNIEnv.NewString (p2);
                 try {
                     global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [4];
-                    __args [0] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) __self);
+                    __args [0] = new global::Android.Runtime.JValue (__self);
                     __args [1] = new global::Android.Runtime.JValue (native_p1);
                     __args [2] = new global::Android.Runtime.JValue (native_p2);
-                    __args [3] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) p3);
+                    __args [3] = new global::Android.Runtime.JValue (p3);
                     if (GetType () != typeof (global::Com.Ingenico.Pclservice.PCLFileSharing.DownloadTask)) {
                         SetHandle (
                                 global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(L" + global::Android.Runtime.JNIEnv.GetJniName (GetType ().DeclaringType) + ";Ljava/lang/String;Ljava/lang/String;Lcom/ingenico/pclservice/PCLFileSharing$PCLFileSharingOnDownload;)V", __args),
@@ -224,7 +224,7 @@ namespace Com.Ingenico.Pclservice
                 if (id_onPostExecute_Ljava_lang_Integer_ == global::System.IntPtr.Zero)
                     id_onPostExecute_Ljava_lang_Integer_ = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "onPostExecute", "(Ljava/lang/Integer;)V");
                 global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
-                __args [0] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) p0);
+                __args [0] = new global::Android.Runtime.JValue (p0);
                 // Same dispatch rule as doInBackground: virtual only for the exact bound type,
                 // nonvirtual against the bound class for subclasses, to avoid re-entering the
                 // override.

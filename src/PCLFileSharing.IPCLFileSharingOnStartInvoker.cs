@@ -104,7 +104,7 @@ namespace Com.Ingenico.Pclservice
 				if (id_onStart_Lcom_ingenico_pclservice_PCLFileSharingResult_ == IntPtr.Zero)
 					id_onStart_Lcom_ingenico_pclservice_PCLFileSharingResult_ = JNIEnv.GetMethodID (class_ref, "onStart", "(Lcom/ingenico/pclservice/PCLFileSharingResult;)V");
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue ((IJavaObject) p0);
+				__args [0] = new JValue (p0);
 				// Interface methods are always dispatched virtually, since this invoker is never
 				// subclassed in managed code.
 				JNIEnv.CallVoidMethod (Handle, id_onStart_Lcom_ingenico_pclservice_PCLFileSharingResult_, __args);

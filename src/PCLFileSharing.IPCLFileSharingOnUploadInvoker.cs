@@ -70,7 +70,7 @@ namespace Com.Ingenico.Pclservice
 				if (id_onUpload_Lcom_ingenico_pclservice_PCLFileSharingResult_ == IntPtr.Zero)
 					id_onUpload_Lcom_ingenico_pclservice_PCLFileSharingResult_ = JNIEnv.GetMethodID (class_ref, "onUpload", "(Lcom/ingenico/pclservice/PCLFileSharingResult;)V");
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue ((IJavaObject) p0);
+				__args [0] = new JValue (p0);
 				JNIEnv.CallVoidMethod (Handle, id_onUpload_Lcom_ingenico_pclservice_PCLFileSharingResult_, __args);
 			}
 		}

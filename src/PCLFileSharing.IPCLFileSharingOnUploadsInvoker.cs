@@ -72,9 +72,9 @@ namespace Com.Ingenico.Pclservice
 				if (id_onUpload_Ljava_lang_Integer_Ljava_lang_Integer_Lcom_ingenico_pclservice_PCLFileSharingResult_ == IntPtr.Zero)
 					id_onUpload_Ljava_lang_Integer_Ljava_lang_Integer_Lcom_ingenico_pclservice_PCLFileSharingResult_ = JNIEnv.GetMethodID (class_ref, "onUpload", "(Ljava/lang/Integer;Ljava/lang/Integer;Lcom/ingenico/pclservice/PCLFileSharingResult;)V");
 				JValue* __args = stackalloc JValue [3];
-				__args [0] = new JValue ((IJavaObject) p0);
-				__args [1] = new JValue ((IJavaObject) p1);
-				__args [2] = new JValue ((IJavaObject) p2);
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
 				JNIEnv.CallVoidMethod (Handle, id_onUpload_Ljava_lang_Integer_Ljava_lang_Integer_Lcom_ingenico_pclservice_PCLFileSharingResult_, __args);
 			}
 		}

@@ -74,9 +74,9 @@ namespace Com.Ingenico.Pclservice
                 global::System.IntPtr native_p1 = global::Android.Runtime.JNIEnv.NewString (p1);
                 try {
                     global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [3];
-                    __args [0] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) __self);
+                    __args [0] = new global::Android.Runtime.JValue (__self);
                     __args [1] = new global::Android.Runtime.JValue (native_p1);
-                    __args [2] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) p2);
+                    __args [2] = new global::Android.Runtime.JValue (p2);
                     // A managed subclass must be created through its own generated Java class, so
                     // the signature is built from the declaring type's JNI name instead of the
                     // fixed ListTask class.
@@ -251,7 +251,7 @@ namespace Com.Ingenico.Pclservice
                 if (id_onPostExecute_Ljava_lang_Integer_ == global::System.IntPtr.Zero)
                     id_onPostExecute_Ljava_lang_Integer_ = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "onPostExecute", "(Ljava/lang/Integer;)V");
                 global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
-                __args [0] = new global::Android.Runtime.JValue ((global::Android.Runtime.IJavaObject) p0);
+                __args [0] = new global::Android.Runtime.JValue (p0);
                 // The exact type calls virtually. A subclass calls nonvirtually on the bound class
                 // to avoid recursing into itself.
                 if (GetType () == ThresholdType) {
